@@ -16,7 +16,7 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
-		public Vector3 size = new Vector3(1, 1, 1);
+		public Vector3 size;
 		public bool isTrigger;
 
 		internal bool Overlaps(Collider other)
