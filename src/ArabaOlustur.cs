@@ -91,10 +91,9 @@ public class ArabaOlustur : MonoBehaviour
 			ArabaOlusturmaMesafe = 7;	
 		}
 
-		// Both sides of the subtraction read the same object's z, so the difference is always 0
-		// and this branch runs every frame. The first object tagged "_Dusman" then moves 3 units
-		// further along z on each frame, independent of frame time.
-		if (GameObject.FindWithTag("_Dusman").transform.position.z - GameObject.FindWithTag("_Dusman").transform.position.z < 0.4f)
+		// While the first object tagged "_Dusman" is less than 0.4 ahead of the player, it moves 3
+		// units further along z.
+		if (GameObject.FindWithTag("_Dusman").transform.position.z - GameObject.FindWithTag("Player").transform.position.z < 0.4f)
 		{
 			GameObject.FindWithTag("_Dusman").transform.position = new Vector3(GameObject.FindWithTag("_Dusman").transform.position.x, GameObject.FindWithTag("_Dusman").transform.position.y, GameObject.FindWithTag("_Dusman").transform.position.z + 3);
 		}

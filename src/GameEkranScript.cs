@@ -62,5 +62,6 @@ public class GameEkranScript : MonoBehaviour
 	}
 	public void GeriTusu (){
 		Application.LoadLevel (1);
+		Time.timeScale = 1;
 	}
 }

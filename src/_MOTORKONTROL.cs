@@ -17,7 +17,7 @@ public class MotorKontrol : MonoBehaviour
     /// </summary>
     public float Hiz = 2.0f;
     private float Kayma = 550.0f;
-    bool Sol, Sag, Basgaza, Brake;
+    bool Sol, Sag, Basgaza = true, Brake;
     public Text Hand;
     public GameObject YandinBe;
     public GameObject SolYonTus, SagYonTus;
@@ -93,8 +93,6 @@ public class MotorKontrol : MonoBehaviour
         Kamera.position =
             new Vector3(Kamera.transform.position.x, Kamera.transform.position.y, transform.position.z - 1.5f);
 
-        // önüne doðru kayma varsa
-        Basgaza = true;
         //Eðer Sensor selected option da sensörü açmýþsa bunu seçmiþse ve deðeri eþitse
         if (PlayerPrefs.GetString("Sensor") == "SensorTmm")
         {

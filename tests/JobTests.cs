@@ -80,7 +80,12 @@ public class JobTests : GameTest
 		float speed = bike.Hiz;
 		Run("BrakeF");
 		Assert.True(bike.Hiz < speed);
-		Run("UpBrakeF", "BasGaza", "UpBasGaza", "frames 30");
+		Run("UpBrakeF", "frames 30");
+		Assert.True(bike.Hiz > speed);
+		speed = bike.Hiz;
+		Run("UpBasGaza", "frames 30");
+		Assert.True(bike.Hiz < speed);
+		Run("BasGaza", "frames 30");
 		Assert.True(bike.Hiz > speed);
 	}
 
@@ -126,10 +131,13 @@ public class JobTests : GameTest
 	public void Traffic_CarsMove_AndPassedCarsComeBackInTheirBandsLanes()
 	{
 		Ride();
-		float moving = At("Araba1").z, still = At("Araba2").z;
+		float first = At("Araba0").z, moving = At("Araba1").z, still = At("Araba2").z;
 		Run("frames 1");
 		Assert.True(Enumerable.Range(0, 9).All(i => Shown("Araba" + i)));
-		Assert.Equal((moving + 2 / 60f, still), (At("Araba1").z, At("Araba2").z));
+		Assert.Equal((first + 2 / 60f, moving + 2 / 60f, still), (At("Araba0").z, At("Araba1").z, At("Araba2").z));
+		Place("Motor", 0, At("Araba0").z - 0.3f);
+		Run("frames 1");
+		Assert.InRange(At("Araba0").z - At("Motor").z, 2.6f, 3.4f);
 		for (int z = 40; z < 250; z += 40)
 		{
 			Place("Motor", 0, z);
@@ -150,7 +158,7 @@ public class JobTests : GameTest
 		Place("Motor", 0, 150);
 		Run("frames 1");
 		Assert.Equal(At("Motor").z + 5, At("Altin0").z, 3);
-		Assert.Contains(Lane("Altin0"), Lanes(0, 1, 2));
+		Assert.Equal(4, Enumerable.Range(0, 100).Select(_ => { Place("Altin0", 0, 0); Run("frames 1"); return Lane("Altin0"); }).Distinct().Count());
 		Assert.Equal(20, At("Altin1").z);
 		Place("Motor", 0, 300);
 		Run("frames 1");
@@ -188,7 +196,7 @@ public class JobTests : GameTest
 		Assert.Equal(("MusicOff", false, true), (PlayerPrefs.GetString("Music"), Shown("SoundButtonOff"), Shown("SoundButtonOn")));
 		Run("SoundButtonOnn");
 		Assert.Equal(("MusicOn", true, false), (PlayerPrefs.GetString("Music"), Shown("SoundButtonOff"), Shown("SoundButtonOn")));
-		Run("GeriTusu");
-		Assert.Equal(1, Engine.Level);
+		Run("PauseButton", "GeriTusu");
+		Assert.Equal((1, 1f), (Engine.Level, Time.timeScale));
 	}
 }
