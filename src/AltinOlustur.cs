@@ -47,7 +47,7 @@ public class AltinOlustur : MonoBehaviour {
 		{
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [0].transform.position.z > 2f) 
 			{
-				int f = Mathf.RoundToInt (Random.Range (1, 5));
+				int f = Random.Range (1, 5);
 
 				if (f == 1) 
 				{
@@ -73,7 +73,7 @@ public class AltinOlustur : MonoBehaviour {
 		{
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [0].transform.position.z > 2f) 
 			{
-				int g = Mathf.RoundToInt (Random.Range (1, 5));
+				int g = Random.Range (1, 5);
 
 				if (g == 1) 
 				{
@@ -96,7 +96,7 @@ public class AltinOlustur : MonoBehaviour {
 
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [1].transform.position.z > 2f)
 			{
-				int w = Mathf.RoundToInt (Random.Range (1, 5));
+				int w = Random.Range (1, 5);
 
 				if (w == 1) 
 				{

@@ -130,10 +130,10 @@ public class ArabaOlustur : MonoBehaviour
 			// and 4. Only cars 1, 3, 5 and 6 are recycled in this band.
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[1].transform.position.z > 2)
 			{
-				// Integer Random.Range(0, 5) returns 0 to 4, so RoundToInt changes nothing.
+				// Integer Random.Range(0, 5) returns 0 to 4, the upper bound left out.
 				// Results 0 and 4 both fall to default, which gets 2 chances in 5, while cases 1,
 				// 2 and 3 get 1 in 5 each. The same holds for every SagSol roll below.
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -156,7 +156,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[3].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -178,7 +178,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[5].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -201,7 +201,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[6].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -231,7 +231,7 @@ public class ArabaOlustur : MonoBehaviour
 			// only one here that can land in any of the four lanes.
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[1].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -253,7 +253,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[3].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -277,7 +277,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[5].transform.position.z > 2)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -300,7 +300,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[6].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -322,7 +322,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[7].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -344,7 +344,7 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[8].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -366,7 +366,7 @@ public class ArabaOlustur : MonoBehaviour
 			// Car 0 picks lanes 1 to 3 with 1 in 5 each and lane 4 with 2 in 5.
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[0].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -396,7 +396,7 @@ public class ArabaOlustur : MonoBehaviour
 			// each other lane has a 1 in 5 chance.
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[1].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				switch (SagSol)
 				{
 					case 1:
@@ -418,12 +418,12 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[3].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
-				// Integer Random.Range(5, 10) returns 5 to 9, so the rounding changes nothing.
+				int SagSol = Random.Range(0, 5);
+				// Integer Random.Range(5, 10) returns 5 to 9.
 				// This overwrites the speed-based spawn distance for this car and for every car
 				// recycled after it in the same call. Update resets the value only after
 				// ArabaOlusturfunction has returned.
-				ArabaOlusturmaMesafe = Mathf.Round(Random.Range(5, 10));
+				ArabaOlusturmaMesafe = Random.Range(5, 10);
 				switch (SagSol)
 				{
 					case 1:
@@ -445,10 +445,10 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[5].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
+				int SagSol = Random.Range(0, 5);
 				// Each recycled car draws its own distance from 5 to 9, so cars recycled in the
 				// same frame can land at different depths.
-				ArabaOlusturmaMesafe = Mathf.Round(Random.Range(5, 10));
+				ArabaOlusturmaMesafe = Random.Range(5, 10);
 				switch (SagSol)
 				{
 					case 1:
@@ -470,8 +470,8 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[6].transform.position.z > 3)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
-				ArabaOlusturmaMesafe = Mathf.Round(Random.Range(5, 10));
+				int SagSol = Random.Range(0, 5);
+				ArabaOlusturmaMesafe = Random.Range(5, 10);
 				switch (SagSol)
 				{
 					case 1:
@@ -493,8 +493,8 @@ public class ArabaOlustur : MonoBehaviour
 
 			if (GameObject.FindWithTag("Player").transform.position.z - EngelObject[7].transform.position.z > 3.5)
 			{
-				int SagSol = Mathf.RoundToInt(Random.Range(0, 5));
-				ArabaOlusturmaMesafe = Mathf.Round(Random.Range(5, 10));
+				int SagSol = Random.Range(0, 5);
+				ArabaOlusturmaMesafe = Random.Range(5, 10);
 				switch (SagSol)
 				{
 					case 1:

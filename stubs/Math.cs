@@ -97,7 +97,6 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public static int RoundToInt(float f) => (int)Math.Round(f);
 		public static float Round(float f) => (float)Math.Round(f);
 		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
 	}
