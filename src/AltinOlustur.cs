@@ -47,18 +47,18 @@ public class AltinOlustur : MonoBehaviour {
 		{
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [0].transform.position.z > 2f) 
 			{
-				int f = Random.Range (1, 5);
+				int SagSol = Random.Range (1, 5);
 
-				if (f == 1) 
+				if (SagSol == 1) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_1X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 
 				} 
-				else if (f == 2) 
+				else if (SagSol == 2) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_2X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
-				else if (f == 3) 
+				else if (SagSol == 3) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_3X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
@@ -73,18 +73,18 @@ public class AltinOlustur : MonoBehaviour {
 		{
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [0].transform.position.z > 2f) 
 			{
-				int g = Random.Range (1, 5);
+				int SagSol = Random.Range (1, 5);
 
-				if (g == 1) 
+				if (SagSol == 1) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_1X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 
 				} 
-				else if (g == 2) 
+				else if (SagSol == 2) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_2X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
-				else if (g == 3) 
+				else if (SagSol == 3) 
 				{
 					Altin [0].transform.position = new Vector3 (Serit_3X, Altin [0].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
@@ -96,18 +96,18 @@ public class AltinOlustur : MonoBehaviour {
 
 			if (GameObject.FindWithTag ("Player").transform.position.z - Altin [1].transform.position.z > 2f)
 			{
-				int w = Random.Range (1, 5);
+				int SagSol = Random.Range (1, 5);
 
-				if (w == 1) 
+				if (SagSol == 1) 
 				{
 					Altin [1].transform.position = new Vector3 (Serit_1X, Altin [1].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 
 				} 
-				else if (w == 2) 
+				else if (SagSol == 2) 
 				{
 					Altin [1].transform.position = new Vector3 (Serit_2X, Altin [1].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
-				else if (w == 3) 
+				else if (SagSol == 3) 
 				{
 					Altin [1].transform.position = new Vector3 (Serit_3X, Altin [1].transform.position.y, GameObject.FindWithTag ("Player").transform.position.z + 5);
 				}
